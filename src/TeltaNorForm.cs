@@ -91,9 +91,9 @@ namespace TeltaNor
 
     private void SystemEvents_SessionEnding(object sender, SessionEndingEventArgs e)
     {
-      // Clearing recording lets FormClosing close without the confirmation prompt.
+      // allowClose lets FormClosing close without the confirmation prompt. recording stays set, so
+      // the stop there still writes the buffered data.
       this.allowClose = true;
-      this.recording = false;
       this.Close();
     }
 
@@ -174,7 +174,7 @@ namespace TeltaNor
 
     private void TeltaNorForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-      if (this.recording && MessageBox.Show("Currently recording data,\n are you sure you want to close?", "Close", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+      if (!this.allowClose && this.recording && MessageBox.Show("Currently recording data,\n are you sure you want to close?", "Close", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
       {
         e.Cancel = true;
         return;
@@ -202,6 +202,8 @@ namespace TeltaNor
 
       // The header is written before any data is subscribed.
       WriteConfig(Settings.Default.Config, this.FileName);
+      // A stopped playback can leave records of the played file here. Nothing is subscribed yet.
+      this.dataBlock.Data.Clear();
 
       this.rxCounter.Clear();
       foreach (var commStream in this.commStreams)
@@ -347,9 +349,9 @@ namespace TeltaNor
       this.deleteToolStripMenuItem.Enabled = !this.recording;
       this.listViewConfig.CheckBoxes = false;
 
-      this.buttonRecord.Enabled = true;
+      this.recordToolStripMenuItem.Enabled = this.buttonRecord.Enabled = true;
       this.stopToolStripMenuItem.Enabled = this.stopToolStripMenuItemTray.Enabled = this.buttonStop.Enabled = false;
-      this.buttonPlay.Enabled = true;
+      this.playToolStripMenuItem.Enabled = this.buttonPlay.Enabled = true;
 
       this.scheduledStartToolStripMenuItem.Enabled = false;
       this.importToolStripMenuItem.Enabled = true;
@@ -457,10 +459,16 @@ namespace TeltaNor
           this.checkBoxPause.Checked = false;
         }
 
+        // Checked on every tick, buffered data or not. The stop writes what is buffered.
+        if (this.ScheduledStop && DateTime.Now > this.StopTime)
+        {
+          this.buttonStop_Click(sender, e);
+          return;
+        }
+
         lock (this.dataBlock)
         {
-          // With nothing buffered the tick returns here, before the file write and the
-          // scheduled-stop check.
+          // With nothing buffered the tick returns here, before the file write.
           if (this.dataBlock.Data.Count < 1) return;
 
           this.dataBlock.Timestamp = DateTime.Now.ToLongTimeString();
@@ -480,11 +488,6 @@ namespace TeltaNor
           }
 
           fs.Flush(true);
-        }
-
-        if (this.ScheduledStop && DateTime.Now > this.StopTime)
-        {
-          this.buttonStop_Click(sender, e);
         }
       }
       catch (Exception ex)
@@ -720,6 +723,7 @@ namespace TeltaNor
 
             this.commStreams[index] = cs;
             selectedItem.Tag = e2.PortInfo;
+            Settings.Default.Config.Ports[index] = e2.PortInfo;
             this.rxCounter[index] = 0;
           }
         }
