@@ -41,7 +41,7 @@ namespace TeltaNor.Tests
 
       Send(27000, "ab");
       Send(21000, "cde");
-      Pump(() => this.Get<DataBlock>("dataBlock").Data.Count == 2);
+      Pump(() => this.Buffered().Length == 2);
       this.Click("timerWrite_Tick");
       this.Click("timerUI_Tick");
 
@@ -91,12 +91,12 @@ namespace TeltaNor.Tests
       this.Set("FileName", this.Recording());
       this.Call("ReadConfig");
       this.Click("timerPlayback_Tick");
-      Assert.NotEmpty(this.Get<DataBlock>("dataBlock").Data);
+      Assert.NotEmpty(this.Buffered());
       this.Click("buttonStop_Click");
 
       var file = this.StartRecording();
       Send(27000, "new");
-      Pump(() => this.Get<DataBlock>("dataBlock").Data.Any(d => d.DataBuffer.ToStringUtf8() == "new"));
+      Pump(() => this.Buffered().Contains("new"));
       this.Click("timerWrite_Tick");
 
       Assert.Equal(new[] { "new" }, ReadBlock(file).Select(d => d.DataBuffer.ToStringUtf8()));
@@ -108,7 +108,7 @@ namespace TeltaNor.Tests
       this.Start();
       var file = this.StartRecording();
       Send(27000, "last");
-      Pump(() => this.Get<DataBlock>("dataBlock").Data.Count == 1);
+      Pump(() => this.Buffered().Length == 1);
 
       var prompted = false;
       this.Set("allowClose", true);
@@ -173,15 +173,15 @@ namespace TeltaNor.Tests
       Assert.True(this.Get<CheckBox>("checkBoxPause").Checked);
       Send(27000, "early");
       Pump(() => false, 300);
-      Assert.Empty(this.Get<DataBlock>("dataBlock").Data);
+      Assert.Empty(this.Buffered());
 
       Thread.Sleep(start - DateTime.Now + TimeSpan.FromMilliseconds(100));
       this.Click("timerWrite_Tick");
 
       Assert.False(this.Get<CheckBox>("checkBoxPause").Checked);
       Send(27000, "late");
-      Pump(() => this.Get<DataBlock>("dataBlock").Data.Count == 1);
-      Assert.Equal("late", this.Get<DataBlock>("dataBlock").Data.Single().DataBuffer.ToStringUtf8());
+      Pump(() => this.Buffered().Length == 1);
+      Assert.Equal(new[] { "late" }, this.Buffered());
     }
 
     [Fact]
@@ -201,6 +201,18 @@ namespace TeltaNor.Tests
 
       Assert.False(this.Get<bool>("recording"));
       Assert.True(this.Get<Button>("buttonRecord").Enabled);
+    }
+
+    /// <summary>
+    /// The records that the form holds, read under its lock as the receive thread adds to them.
+    /// </summary>
+    private string[] Buffered()
+    {
+      var block = this.Get<DataBlock>("dataBlock");
+      lock (block)
+      {
+        return block.Data.Select(d => d.DataBuffer.ToStringUtf8()).ToArray();
+      }
     }
 
     /// <summary>
