@@ -200,8 +200,8 @@ namespace TeltaNor
       // Cancelling the save dialog aborts recording before anything is opened or subscribed.
       if (!this.CreateFilename()) return;
 
-      // The header is written before any data is subscribed.
-      WriteConfig(Settings.Default.Config, this.FileName);
+      // The header is written before any data is subscribed. Without it nothing is recorded.
+      if (!WriteConfig(Settings.Default.Config, this.FileName)) return;
       // A stopped playback can leave records of the played file here. Nothing is subscribed yet.
       this.dataBlock.Data.Clear();
 
@@ -303,9 +303,10 @@ namespace TeltaNor
     /// <summary>
     /// File layout: one length-delimited Config header followed by length-delimited DataBlocks,
     /// which timerWrite_Tick appends. The file is deleted first because File.OpenWrite does not
-    /// truncate, so a longer old file would keep trailing bytes after the new header.
+    /// truncate, so a longer old file would keep trailing bytes after the new header. Returns false,
+    /// after showing why, when the header can't be written.
     /// </summary>
-    private static void WriteConfig(Config config, string filename)
+    private static bool WriteConfig(Config config, string filename)
     {
       try
       {
@@ -319,11 +320,16 @@ namespace TeltaNor
           config.WriteDelimitedTo(fileStream);
           fileStream.Flush(true);
         }
+
+        return true;
       }
       catch (Exception e)
       {
         Trace.TraceError(e.ToString());
+        MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK);
       }
+
+      return false;
     }
 
     private void buttonStop_Click(object sender, EventArgs e)

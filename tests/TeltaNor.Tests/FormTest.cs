@@ -77,14 +77,15 @@ namespace TeltaNor.Tests
     protected void Click(string handler) => this.Call(handler, null, EventArgs.Empty);
 
     /// <summary>
-    /// Fills the next dialog of type T that shows, from a timer, as a user would.
+    /// Fills the next dialog of type T, with the title when one is given, that shows, from a timer,
+    /// as a user would.
     /// </summary>
-    protected System.Windows.Forms.Timer Answer<T>(Action<T> fill) where T : Form
+    protected System.Windows.Forms.Timer Answer<T>(Action<T> fill, string title = null) where T : Form
     {
       var timer = new System.Windows.Forms.Timer() { Interval = 50 };
       timer.Tick += (s, e) =>
       {
-        var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f != this.Form && f.Visible);
+        var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f != this.Form && f.Visible && (title == null || f.Text == title));
         if (dialog == null) return;
         timer.Dispose();
         fill(dialog);

@@ -34,9 +34,20 @@ namespace TeltaNor.Tests
     }
 
     [Fact]
-    public void RecordWritesTheHeaderAndABlockOfTheReceivedDatagrams()
+    public void RecordWritesTheHeaderAndABlockOfTheReceivedDatagramsOrShowsWhyItCannot()
     {
       this.Start();
+      string error = null;
+      this.AnswerFileDialog("/proc/" + Guid.NewGuid() + ".ddr");
+      using (this.Answer<Form>(f => { error = f.Controls.OfType<Label>().FirstOrDefault()?.Text ?? f.Text; f.Close(); }, "Error"))
+      {
+        this.Click("buttonRecord_Click");
+      }
+
+      Assert.NotNull(error);
+      Assert.False(this.Get<bool>("recording"));
+      Assert.True(this.Get<Button>("buttonRecord").Enabled);
+
       var file = this.StartRecording();
 
       Send(27000, "ab");
