@@ -37,14 +37,14 @@ namespace TeltaNor.Tests
     public void RecordWritesTheHeaderAndABlockOfTheReceivedDatagramsOrShowsWhyItCannot()
     {
       this.Start();
-      string error = null;
+      var shown = false;
       this.AnswerFileDialog("/proc/" + Guid.NewGuid() + ".ddr");
-      using (this.Answer<Form>(f => { error = f.Controls.OfType<Label>().FirstOrDefault()?.Text ?? f.Text; f.Close(); }, "Error"))
+      using (this.Answer<Form>(f => { shown = true; f.Close(); }, "Error"))
       {
         this.Click("buttonRecord_Click");
       }
 
-      Assert.NotNull(error);
+      Assert.True(shown);
       Assert.False(this.Get<bool>("recording"));
       Assert.True(this.Get<Button>("buttonRecord").Enabled);
 
