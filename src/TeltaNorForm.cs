@@ -677,9 +677,9 @@ namespace TeltaNor
         // The row index is also the index into commStreams and rxCounter.
         var index = this.listViewConfig.SelectedIndices[0];
 
-        using (var e2 = new EditSourceForm())
+        using (var f = new EditSourceForm())
         {
-          e2.PortInfo = new Port()
+          f.PortInfo = new Port()
           {
             Name = selectedItem.SubItems[1].Text,
             PortNumber = selectedItem.SubItems[3].Text,
@@ -689,34 +689,34 @@ namespace TeltaNor
           var p = selectedItem.Tag as Port;
           if (p != null)
           {
-            e2.PortInfo.Type = p.Type;
-            e2.PortInfo.Address = p.Address;
+            f.PortInfo.Type = p.Type;
+            f.PortInfo.Address = p.Address;
           }
 
-          if (e2.ShowDialog() == DialogResult.OK)
+          if (f.ShowDialog() == DialogResult.OK)
           {
-            selectedItem.SubItems[1].Text = e2.PortInfo.Name;
-            selectedItem.SubItems[2].Text = e2.PortInfo.Type.ToString();
-            selectedItem.SubItems[3].Text = e2.PortInfo.PortNumber;
+            selectedItem.SubItems[1].Text = f.PortInfo.Name;
+            selectedItem.SubItems[2].Text = f.PortInfo.Type.ToString();
+            selectedItem.SubItems[3].Text = f.PortInfo.PortNumber;
             selectedItem.SubItems[4].Text = "0";
-            selectedItem.SubItems[5].Text = e2.PortInfo.Address;
+            selectedItem.SubItems[5].Text = f.PortInfo.Address;
 
             this.commStreams[index].Close();
             this.commStreams[index].RxDataEvent -= this.CommStream_RxDataEvent;
 
             CommStreamBase cs = null;
-            if (e2.PortInfo.Type == Port.Types.PortType.Udp)
+            if (f.PortInfo.Type == Port.Types.PortType.Udp)
             {
-              cs = new UdpCommStream(Convert.ToInt32(e2.PortInfo.PortNumber))
+              cs = new UdpCommStream(Convert.ToInt32(f.PortInfo.PortNumber))
               {
                 AddressSend = this.checkBoxLocalOnly.Checked ? "127.255.255.255" : IPAddress.Broadcast.ToString()
               };
 
               cs.Open();
             }
-            else if (e2.PortInfo.Type == Port.Types.PortType.Multicast)
+            else if (f.PortInfo.Type == Port.Types.PortType.Multicast)
             {
-              cs = new MulticastClientCommStream(Convert.ToInt32(e2.PortInfo.PortNumber), e2.PortInfo.Address);
+              cs = new MulticastClientCommStream(Convert.ToInt32(f.PortInfo.PortNumber), f.PortInfo.Address);
               cs.Open();
             }
 
@@ -728,8 +728,8 @@ namespace TeltaNor
             }
 
             this.commStreams[index] = cs;
-            selectedItem.Tag = e2.PortInfo;
-            Settings.Default.Config.Ports[index] = e2.PortInfo;
+            selectedItem.Tag = f.PortInfo;
+            Settings.Default.Config.Ports[index] = f.PortInfo;
             this.rxCounter[index] = 0;
           }
         }
