@@ -285,7 +285,7 @@ namespace TeltaNor
       this.stopToolStripMenuItemTray.Name = "stopToolStripMenuItemTray";
       this.stopToolStripMenuItemTray.Size = new System.Drawing.Size(103, 22);
       this.stopToolStripMenuItemTray.Text = "&Stop";
-      this.stopToolStripMenuItemTray.Click += new System.EventHandler(this.stopToolStripMenuItem1_Click);
+      this.stopToolStripMenuItemTray.Click += new System.EventHandler(this.stopToolStripMenuItemTray_Click);
       // 
       // exitToolStripMenuItem
       // 

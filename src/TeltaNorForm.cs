@@ -931,7 +931,7 @@ namespace TeltaNor
       this.openToolStripMenuItem_Click(sender, e);
     }
 
-    private void stopToolStripMenuItem1_Click(object sender, EventArgs e)
+    private void stopToolStripMenuItemTray_Click(object sender, EventArgs e)
     {
       this.buttonStop_Click(sender, e);
     }
