@@ -643,7 +643,7 @@ namespace TeltaNor
 
               // For UDP this address is only displayed. LoadPorts sends to the Local Only choice
               // instead.
-              port.Address = "255.255.255.255";
+              port.Address = IPAddress.Broadcast.ToString();
 
               var address = parts[1].TrimStart('/');
               // Loopback listeners become UDP sources. Any other address is treated as a multicast
