@@ -153,7 +153,7 @@ namespace TeltaNor
         commStream.Open();
         streams.Add(commStream);
 
-        var li = this.listViewConfig.Items.Add((streams.Count).ToString());
+        var li = this.listViewConfig.Items.Add(streams.Count.ToString());
         li.Tag = port;
         li.SubItems.Add(port.Name);
         li.SubItems.Add(port.Type.ToString());
@@ -808,8 +808,7 @@ namespace TeltaNor
 						Settings.Default.Config.Name = Path.GetFileNameWithoutExtension(f.FileName);
 					}
 
-          string s = Settings.Default.Config.ToString();
-          File.WriteAllText(f.FileName, s);
+          File.WriteAllText(f.FileName, Settings.Default.Config.ToString());
         }
       }
     }
